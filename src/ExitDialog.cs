@@ -34,5 +34,9 @@ public class ExitDialog : MonoBehaviour {
 		GameManager.Instance.b_ExitDialogEnable = false;
 		iTween.MoveTo(this.gameObject, iTween.Hash("position", new Vector3(10, 0, 0), "easeType", iTween.EaseType.easeOutQuad,
 			"time", 0.3f, "oncomplete", string.Empty, "oncompletetarget", this.gameObject));
+
+		GameObject.Find ("PlayButton").GetComponent<tk2dButton>().enabled = true;
+		GameObject.Find ("RateUsButton").GetComponent<tk2dButton>().enabled = true;
+		TsAdsManager.RateUs();
 	}
 }

@@ -315,7 +315,7 @@ public class TsAdsManager : MonoBehaviour
 			{
 					Application.OpenURL("market://search?q=pub:Example Publisher One");
 			}
-			else if (AccountNameLoc.Equals("DorralorStudio"))
+			else if (AccountNameLoc.Equals("GarleTec"))
 			{
 					Application.OpenURL("market://search?q=pub:Dorralor Studio");
 				
