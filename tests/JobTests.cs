@@ -86,7 +86,9 @@ public class JobTests {
 	[Fact]
 	public void FourFruitsTheLidAndTheSwitchMakeTheJuice() {
 		Game.Start("RepairingScene2",1);
-		Game.Play("drag fruit1 waterLayer11","drag fruit2 waterLayer11","drag fruit3 waterLayer11","drag fruit4 waterLayer11");
+		Game.Play("drag fruit1 waterLayer11","drag fruit1 waterLayer11","drag fruit2 waterLayer11","drag fruit3 waterLayer11");
+		Assert.False(Game.Enabled("dhakkan"));
+		Game.Play("drag fruit4 waterLayer11");
 		Assert.True(Game.Enabled("dhakkan"));
 		Game.Play("tap dhakkan","wait 1","tap ON");
 		Assert.True(Game.Get<tk2dSpriteAnimator>("waterLayer11").isPlaying);
@@ -101,7 +103,7 @@ public class JobTests {
 	[Fact]
 	public void RackCountsFoodOnTheGlassesThenShowsAnAdAndSavesProgress() {
 		Game.Start("RackScene",1);
-		Game.Play("drag food1 T1Glass","drag food2 T2Glass","drag food3 0,2.5");
+		Game.Play("drag food1 T1Glass","drag food1 T2Glass","drag food2 T2Glass","drag food3 0,2.5");
 		Assert.Equal(2,rackDrag.foodCount);
 		string printed=Game.Play("tap nextButton");
 		Assert.Contains("ads: unity ad shown\nscene: Selection",printed);
