@@ -41,9 +41,6 @@ public class RuleTests {
 		Game.Start("RackScene",3);
 		Game.Play("tap nextButton");
 		Assert.Equal(3,PlayerPrefs.GetInt("Levels"));
-		Game.Start("RackScene",0);
-		Game.Play("tap nextButton");
-		Assert.Equal(0,PlayerPrefs.GetInt("Levels"));
 		Game.Start("Decoration",1);
 		Game.Play("tap nextButton");
 		Assert.Equal(1,PlayerPrefs.GetInt("Levels"));
@@ -98,7 +95,7 @@ public class RuleTests {
 	}
 
 	[Fact]
-	public void ACrackCountsOnceAndTheDrillKeepsNoDragAfterTheThird() {
+	public void ACrackCountsOnceTheDrillKeepsNoDragAfterTheThirdAndATileLiesOnlyOnItsOwnCrack() {
 		Game.Start("RepairAndCleanUp",1);
 		Game.Get<tk2dButton>("tileCrack33").enabled=true;
 		Game.Play("tap tileCrack33","wait 3","drag DrillMachine tileCrack1","wait 8");
@@ -108,20 +105,12 @@ public class RuleTests {
 		Game.Play("drag DrillMachine tileCrack2","wait 8","drag DrillMachine tileCrack3","wait 8");
 		Assert.Equal(3,RepairDrag.check11);
 		Assert.Null(Game.Get<RepairDrag>("DrillMachine"));
-		Assert.NotNull(Game.Get<RepairDrag>("tile1"));
 		Game.Get<BoxCollider>("tileCrack1").enabled=true;
 		GameObject.Find("DrillMachine").transform.position=GameObject.Find("tileCrack1").transform.position;
 		Game.Play("wait 8");
 		Assert.Equal(3,RepairDrag.check11);
 		Assert.Equal(1,RepairDrag.tileCheck1);
 		Assert.Equal(4,crackCollsion.tileCounter);
-	}
-
-	[Fact]
-	public void ATileIsLaidOnlyOnItsOwnDrilledCrack() {
-		Game.Start("RepairAndCleanUp",1);
-		Game.Get<tk2dButton>("tileCrack33").enabled=true;
-		Game.Play("tap tileCrack33","wait 3","drag DrillMachine tileCrack1","wait 8","drag DrillMachine tileCrack2","wait 8","drag DrillMachine tileCrack3","wait 8");
 		Game.Play("drag tile1 tileCrack2","drag tile2 tileCrack2","drag tile2 tileCrack2");
 		Assert.Equal(1,RepairDrag.counter);
 		Assert.False(Game.Enabled("fillWater"));

@@ -32,10 +32,6 @@ namespace UnityEngine {
 			Player.objects.Add(this);
 		}
 
-		public bool activeSelf {
-			get { return active; }
-		}
-
 		public bool activeInHierarchy {
 			get { return active && !destroying && (transform.parent==null || transform.parent.gameObject.activeInHierarchy); }
 		}
