@@ -90,12 +90,11 @@ namespace UnityEngine {
 					timers.Remove(timer);
 				}
 				else if(frameCount>=timer.frame && Time.now>=timer.time-0.0001 && (timer.method!=null || timer.owner.gameObject.activeInHierarchy)) {
-					timers.Remove(timer);
 					if(timer.method!=null) {
+						timers.Remove(timer);
 						Call(timer.owner,timer.method);
 					}
 					else {
-						timers.Add(timer);
 						Resume(timer);
 					}
 				}
