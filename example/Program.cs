@@ -81,9 +81,22 @@ public static class Program {
 		else if(!button.enabled) {
 			Console.WriteLine("refused: "+name+" is disabled");
 		}
+		else if(!OnScreen(obj.transform.position)) {
+			Console.WriteLine("refused: "+name+" is off the screen");
+		}
 		else {
 			Scenes.buttons[obj].target.SendMessage(Scenes.buttons[obj].method,Scenes.buttons[obj].arg);
 		}
+	}
+
+	/// <summary>
+	/// Whether a point lies inside the view of Unity's default camera at the origin: orthographic
+	/// size 5 at the 1.5 aspect that the scenes' scripts set, so 7.5 units left and right and 5 up
+	/// and down; a point on the edge is off the screen. Camera.main.aspect is still 0 on the frame a
+	/// scene loads, so the numbers are fixed here.
+	/// </summary>
+	static bool OnScreen(Vector3 point) {
+		return Math.Abs(point.x)<7.5f && Math.Abs(point.y)<5;
 	}
 
 	static GameObject Active(string name) {

@@ -21,17 +21,18 @@ public class JobTests {
 	[Fact]
 	public void ExitDialogHoldsTheMenuUntilNoOrRateAndQuitsOnYes() {
 		Game.Start();
-		Game.Play("wait 2","key Escape","wait 1");
+		Assert.Contains("refused: Yes is off the screen",Game.Play("wait 2","tap Yes"));
+		Game.Play("key Escape","wait 1");
 		Assert.Equal(0,GameObject.Find("ExitDialog").transform.position.x,3);
 		Assert.Contains("refused: PlayButton is disabled",Game.Play("tap PlayButton"));
 		Game.Play("tap No","wait 1");
 		Assert.Equal(10,GameObject.Find("ExitDialog").transform.position.x,3);
 		Assert.True(Game.Enabled("PlayButton") && Game.Enabled("RateUsButton"));
-		Game.Play("key Escape");
+		Game.Play("key Escape","wait 1");
 		Assert.Contains("open: market://details?id=com.example.poolrepair",Game.Play("tap Rate","wait 1"));
 		Assert.Equal(10,GameObject.Find("ExitDialog").transform.position.x,3);
 		Assert.True(Game.Enabled("PlayButton") && Game.Enabled("RateUsButton"));
-		Game.Play("key Escape");
+		Game.Play("key Escape","wait 1");
 		Assert.Contains("quit",Game.Play("tap Yes"));
 		Assert.True(Player.quit);
 	}
@@ -146,7 +147,7 @@ public class JobTests {
 		Assert.Contains("ads: interstitial admob-interstitial-id loaded, child-directed\n",printed);
 		Assert.Contains("ads: unity ads initialised for unity-game-id\n",printed);
 		Assert.Contains("ads: chartboost interstitial cached at Default\n",printed);
-		Game.Play("tap PlayButton");
+		Game.Play("wait 2","tap PlayButton");
 		Player.Load("MainMenu");
 		Player.Frame();
 		Assert.DoesNotContain("ads:",Game.Printed());

@@ -36,13 +36,13 @@ public class RuleTests {
 	[Fact]
 	public void ProgressIsOnlyRaisedFromItsOwnStep() {
 		Game.Start("DressUpScene",2);
-		Game.Play("tap nextButton");
+		Game.Play("send DressUpScene nextlevel");
 		Assert.Equal(2,PlayerPrefs.GetInt("Levels"));
 		Game.Start("RackScene",3);
 		Game.Play("tap nextButton");
 		Assert.Equal(3,PlayerPrefs.GetInt("Levels"));
 		Game.Start("Decoration",1);
-		Game.Play("tap nextButton");
+		Game.Play("send Decoration nextlevel");
 		Assert.Equal(1,PlayerPrefs.GetInt("Levels"));
 	}
 
@@ -126,7 +126,7 @@ public class RuleTests {
 		TsAdsManager.RateUs();
 		TsAdsManager.LoadMoreFun();
 		Assert.DoesNotContain("open:",Game.Printed());
-		Game.Play("tap No");
+		Game.Play("wait 1","tap No");
 		TsAdsManager.LoadMoreFun();
 		Assert.Equal("open: market://search?q=pub:Dorralor Studio\n",Game.Printed());
 	}
