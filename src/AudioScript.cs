@@ -81,8 +81,7 @@ public class AudioScript : MonoBehaviour {
 	/// </summary>
 	void Awake () {
 		bgSource = getAudioSource (bgClip, true, true, 1);
-		// The button sound is set to loop, so once played it repeats until something stops it.
-		buttonSoundSource= getAudioSource(buttonSoundClip,true,true,1);
+		buttonSoundSource= getAudioSource(buttonSoundClip,false,true,1);
 		// Volume is 2 here, but Unity clamps AudioSource volume to 0..1, so these play at full
 		// volume.
 		randomSource1= getAudioSource(randomSound1,false,false,2);

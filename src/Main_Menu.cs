@@ -13,9 +13,8 @@ public class Main_Menu : MonoBehaviour {
 		                                                             "oncomplete",string.Empty,
 		                                                             "oncompleteTarget",gameObject));
 		
-		// Both this tween and the title tween call effect, so each component is added twice.
 		iTween.MoveTo(GameObject.Find("RateUsButton"),iTween.Hash("x",0.21f,"y",-1.57f,"time",1.5f,"Islocal",true,"easetype",iTween.EaseType.spring,
-		                                                               "oncomplete","effect",
+		                                                               "oncomplete",string.Empty,
 		                                                               "oncompleteTarget",gameObject));
 		
 		iTween.MoveTo(GameObject.Find("Title"),iTween.Hash("x",-2.52523f,"y",0.8282385f,"time",1f,"Islocal",true,"easetype",iTween.EaseType.linear,

@@ -80,6 +80,7 @@ public class RepairingScene2 : MonoBehaviour {
 	}
 	public void onButton(){
 		GameObject.Find("ON").GetComponent<tk2dButton>().enabled = true;
+		GameObject.Find("ON").GetComponent<BoxCollider>().enabled = true;
 	}
 	public void dhakkanBtnActive(){
 		GameObject.Find("dhakkan").GetComponent<tk2dButton>().enabled = true;

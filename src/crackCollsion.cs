@@ -153,11 +153,10 @@ public class crackCollsion : MonoBehaviour {
 			GameObject.Find("indicator22").GetComponent<SpriteRenderer>().color=new Color(1,1,1,0);
 			GameObject.Find("indicator33").GetComponent<SpriteRenderer>().color=new Color(1,1,1,0);
 			iTween.MoveTo(GameObject.Find("DrillMachine"),iTween.Hash("x",5.89f,"y",(-1.24f),"z",(0.0f),"time",1f,"easetype", iTween.EaseType.linear,"oncomplete","new1","oncompleteTarget",this.gameObject));
-			// Each new tile and the drill name new1 as oncomplete, so new1 can run up to four
-			// times and add RepairDrag to the tiles more than once.
-			iTween.MoveTo(GameObject.Find("tile1"),iTween.Hash("x",-2.2f,"y",(-2.17f),"z",(0.0f),"time",1f,"delay",1f,"easetype", iTween.EaseType.linear,"oncomplete","new1","oncompleteTarget",this.gameObject));
-			iTween.MoveTo(GameObject.Find("tile2"),iTween.Hash("x",1.42f,"y",(-2.12f),"z",(0.0f),"time",1f,"delay",1f,"easetype", iTween.EaseType.linear,"oncomplete","new1","oncompleteTarget",this.gameObject));
-			iTween.MoveTo(GameObject.Find("tile3"),iTween.Hash("x",-0.29f,"y",(-2.09f),"z",(0.0f),"time",1f,"delay",1f,"easetype", iTween.EaseType.linear,"oncomplete","new1","oncompleteTarget",this.gameObject));
+			// Only the drill's move names new1, so the tiles get their drag once.
+			iTween.MoveTo(GameObject.Find("tile1"),iTween.Hash("x",-2.2f,"y",(-2.17f),"z",(0.0f),"time",1f,"delay",1f,"easetype", iTween.EaseType.linear,"oncomplete",string.Empty,"oncompleteTarget",this.gameObject));
+			iTween.MoveTo(GameObject.Find("tile2"),iTween.Hash("x",1.42f,"y",(-2.12f),"z",(0.0f),"time",1f,"delay",1f,"easetype", iTween.EaseType.linear,"oncomplete",string.Empty,"oncompleteTarget",this.gameObject));
+			iTween.MoveTo(GameObject.Find("tile3"),iTween.Hash("x",-0.29f,"y",(-2.09f),"z",(0.0f),"time",1f,"delay",1f,"easetype", iTween.EaseType.linear,"oncomplete",string.Empty,"oncompleteTarget",this.gameObject));
 
 			GameObject.Find("indicator00").GetComponent<SpriteRenderer>().color=new Color(1,1,1,0);
 			Destroy (GameObject.Find("DrillMachine").GetComponent<RepairDrag>());

@@ -111,6 +111,7 @@ public class RuleTests {
 		Assert.Equal(3,RepairDrag.check11);
 		Assert.Equal(1,RepairDrag.tileCheck1);
 		Assert.Equal(4,crackCollsion.tileCounter);
+		Assert.Single(GameObject.Find("tile1").GetComponents<RepairDrag>());
 		Game.Play("drag tile1 tileCrack2","drag tile2 tileCrack2","drag tile2 tileCrack2");
 		Assert.Equal(1,RepairDrag.counter);
 		Assert.False(Game.Enabled("fillWater"));
@@ -186,6 +187,7 @@ public class RuleTests {
 			AudioScript.instance.playMusic(-code);
 			Assert.False(sources[sound.Split(' ')[1]].isPlaying);
 		}
+		Assert.False(sources["buttonSoundClip"].loop);
 		Assert.True(sources["bgClip"].isPlaying);
 		AudioScript.instance.playMusic(20);
 		Assert.False(sources["bgClip"].isPlaying);
