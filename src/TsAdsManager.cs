@@ -224,15 +224,11 @@ public class TsAdsManager : MonoBehaviour
 	public void InitializeUnityAds()
 	{
 		
-		string UnityID=null;
-		
-		UnityID=AndroidUnityIDLoc;
-		
 		if(Advertisement.isSupported)
 		{
 			
 			// Only the Android ID is ever passed, on any platform.
-			Advertisement.Initialize(UnityID);
+			Advertisement.Initialize(AndroidUnityIDLoc);
 		}
 	}
 	
@@ -244,10 +240,6 @@ public class TsAdsManager : MonoBehaviour
 	
 	public static void ShowUnityAd()
 	{
-		
-		string UnityID=null;
-		
-		UnityID=AndroidUnityIDLoc;
 		
 		// When no Unity ad is ready, the AdMob interstitial is shown in its place.
 		if(Advertisement.IsReady())
