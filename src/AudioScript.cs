@@ -112,11 +112,11 @@ public class AudioScript : MonoBehaviour {
 	/// Codes: 1 is the button, 200 a random cheer, 100 fireworks, a positive code plays a sound and
 	/// its negative stops it. Any code not listed does nothing.
 	/// </summary>
-	public void playMusic(int animation) {
-		if(animation==1) {
+	public void playMusic(int soundCode) {
+		if(soundCode==1) {
 			buttonSoundSource.Play();
 		}
-		else if(animation==200) {
+		else if(soundCode==200) {
 			// Random.Range with ints excludes the upper bound, so this yields 2 to 10, one for
 			// each of the nine cheer sources.
 			int random=Random.Range(2,11);
@@ -149,63 +149,63 @@ public class AudioScript : MonoBehaviour {
 				randomSource9.Play();
 			}
 		}
-		else if(animation==11) {
+		else if(soundCode==11) {
 			touchDownSource.Play();
 		}
-		else if(animation==-11) {
+		else if(soundCode==-11) {
 			touchDownSource.Stop();
 		}
-		else if(animation==12) {
+		else if(soundCode==12) {
 			DustBinsource.Play();
 		}
-		else if(animation==-12) {
+		else if(soundCode==-12) {
 			DustBinsource.Stop();
 		}
-		else if(animation==13) {
+		else if(soundCode==13) {
 			// Code 13 plays the same source as code 11.
 			touchDownSource.Play();
 		}
-		else if(animation==14) {
+		else if(soundCode==14) {
 			trashSource.Play();
 		}
-		else if(animation==15) {
+		else if(soundCode==15) {
 			sparkSource.Play();
 		}
-		else if(animation==-15) {
+		else if(soundCode==-15) {
 			sparkSource.Stop();
 		}
-		else if(animation==100) {
+		else if(soundCode==100) {
 			fireWorkSource.Play();
 		}
-		else if(animation==16) {
+		else if(soundCode==16) {
 			vaccumSource.Play();
 		}
-		else if(animation==-16) {
+		else if(soundCode==-16) {
 			vaccumSource.Stop();
 		}
-		else if(animation==17) {
+		else if(soundCode==17) {
 			drillSource.Play();
 		}
-		else if(animation==-17) {
+		else if(soundCode==-17) {
 			drillSource.Stop();
 		}
-		else if(animation==18) {
+		else if(soundCode==18) {
 			mixtureSource.Play();
 		}
-		else if(animation==-18) {
+		else if(soundCode==-18) {
 			mixtureSource.Stop();
 		}
-		else if(animation==20) {
+		else if(soundCode==20) {
 			djSource.Play();
 			bgSource.Stop();
 		}
-		else if(animation==-20) {
+		else if(soundCode==-20) {
 			djSource.Stop();
 		}
-		else if(animation==21) {
+		else if(soundCode==21) {
 			cubeSource.Play();
 		}
-		else if(animation==-21) {
+		else if(soundCode==-21) {
 			cubeSource.Stop();
 		}
 	}
