@@ -15,8 +15,8 @@ public class RepairingScene2 : MonoBehaviour {
 		anim = GetComponent<tk2dSpriteAnimator>();
 		// Adds drag handling to fruit1 through fruit4. Each of those objects must exist, or Find
 		// returns null and this throws.
-		for(int destroyFruit = 1; destroyFruit <= 4; destroyFruit++){
-			GameObject.Find("fruit" + destroyFruit).AddComponent<JuiceMakingDrag>() ;
+		for(int i = 1; i <= 4; i++){
+			GameObject.Find("fruit" + i).AddComponent<JuiceMakingDrag>() ;
 		}
 	}
 	
@@ -63,11 +63,11 @@ public class RepairingScene2 : MonoBehaviour {
 		AudioScript.instance.playMusic (18) ;
 		GameObject.Find("Hit_01").GetComponent<ParticleSystem>().Play();
 		GameObject.Find ("waterLayer11").GetComponent<tk2dSprite>().color = new Color(1f,1f,1,1);
-		for(int destroyFruit = 1; destroyFruit <= 4; destroyFruit++){
-			GameObject.Find ("fruit"+destroyFruit).GetComponent<tk2dSprite>().color = new Color(1f,1f,1,0f);
+		for(int i = 1; i <= 4; i++){
+			GameObject.Find ("fruit"+i).GetComponent<tk2dSprite>().color = new Color(1f,1f,1,0f);
 		}
-		for(int destroyFruit = 1; destroyFruit <= 4; destroyFruit++){
-			GameObject.Find ("Cube"+destroyFruit).GetComponent<tk2dSprite>().color = new Color(1f,1f,1,0f);
+		for(int i = 1; i <= 4; i++){
+			GameObject.Find ("Cube"+i).GetComponent<tk2dSprite>().color = new Color(1f,1f,1,0f);
 		}
 	}
 
