@@ -15,10 +15,10 @@ public class Decoration : MonoBehaviour {
 	public GameObject mainGrid;
 	public GameObject nextBtn;
 
-	 bool chairzz;
-	 bool umbrellazz;
-	 bool Outerzz;
-	 bool tilezz;
+	 bool chairCounted;
+	 bool umbrellaCounted;
+	 bool outerTileCounted;
+	 bool poolTilesCounted;
 
 	void Start () {
 		// Forces a 3:2 view so the fixed tween targets below land in the same place on every
@@ -65,9 +65,9 @@ public class Decoration : MonoBehaviour {
 	/// Codes 1 to 5 pick a colour for all four chairs; any other code changes nothing but still
 	/// plays sound and particles and still counts.
 	/// </summary>
-	public void chair(int objNum1)
+	public void chair(int objNum)
 	{
-		if(objNum1==1)
+		if(objNum==1)
 		{
 			for (int i = 1; i <=4 ; i++)
 			{
@@ -75,7 +75,7 @@ public class Decoration : MonoBehaviour {
 				print("dfdf");
 			}
 		}
-		if(objNum1==2)
+		if(objNum==2)
 		{
 			for (int i = 1; i <=4 ; i++)
 			{
@@ -83,7 +83,7 @@ public class Decoration : MonoBehaviour {
 				print("dfdf");
 			}
 		}
-		if(objNum1==3)
+		if(objNum==3)
 		{
 			for (int i = 1; i <=4 ; i++)
 			{
@@ -91,7 +91,7 @@ public class Decoration : MonoBehaviour {
 				print("dfdf");
 			}
 		}
-		if(objNum1==4)
+		if(objNum==4)
 		{
 			for (int i = 1; i <=4 ; i++)
 			{
@@ -99,7 +99,7 @@ public class Decoration : MonoBehaviour {
 				print("dfdf");
 			}
 		}
-		if(objNum1==5)
+		if(objNum==5)
 		{
 			for (int i = 1; i <=4 ; i++)
 			{
@@ -114,18 +114,18 @@ public class Decoration : MonoBehaviour {
 		particle();
 		// Each category adds to the counter only on its first use, so repeated taps cannot reach 4
 		// early.
-		if(!chairzz) {
+		if(!chairCounted) {
 			objectCounter++;
 			print("objectCounter"+objectCounter);
-			chairzz=true;
+			chairCounted=true;
 		}
 	}
 	
 	
 	
-	public void umbrella(int objNum1)
+	public void umbrella(int objNum)
 	{
-		if(objNum1==1)
+		if(objNum==1)
 		{
 			for (int i = 1; i <=2 ; i++)
 			{
@@ -133,7 +133,7 @@ public class Decoration : MonoBehaviour {
 				print("dfdf");
 			}
 		}
-		if(objNum1==2)
+		if(objNum==2)
 		{
 			for (int i = 1; i <=2 ; i++)
 			{
@@ -141,14 +141,14 @@ public class Decoration : MonoBehaviour {
 				print("dfdf");
 			}
 		}
-		if(objNum1==3)
+		if(objNum==3)
 		{
 			for (int i = 1; i <=2 ; i++)
 			{
 				GameObject.Find("Umbrella"+i).GetComponent<tk2dSprite>().SetSprite("pink-2");
 			}
 		}
-		if(objNum1==4)
+		if(objNum==4)
 		{
 			for (int i = 1; i <=2 ; i++)
 			{
@@ -156,7 +156,7 @@ public class Decoration : MonoBehaviour {
 				print("dfdf");
 			}
 		}
-		if(objNum1==5)
+		if(objNum==5)
 		{
 			for (int i = 1; i <=2 ; i++)
 			{
@@ -168,10 +168,10 @@ public class Decoration : MonoBehaviour {
 
 
 		particle();
-		if(!umbrellazz) {
+		if(!umbrellaCounted) {
 			objectCounter++;
 			print("objectCounter"+objectCounter);
-			umbrellazz=true;
+			umbrellaCounted=true;
 		}
 	}
 	
@@ -211,10 +211,10 @@ public class Decoration : MonoBehaviour {
 
 
 		particle();
-		if(!Outerzz) {
+		if(!outerTileCounted) {
 			objectCounter++;
 			print("objectCounter"+objectCounter);
-			Outerzz=true;
+			outerTileCounted=true;
 		}
 	}
 	
@@ -250,10 +250,10 @@ public class Decoration : MonoBehaviour {
 
 
 		particle();
-		if(!tilezz) {
+		if(!poolTilesCounted) {
 			objectCounter++;
 			print("objectCounter"+objectCounter);
-			tilezz=true;
+			poolTilesCounted=true;
 		}
 	}
 

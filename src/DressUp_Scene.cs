@@ -43,11 +43,11 @@ public class DressUp_Scene : MonoBehaviour {
 		AudioScript.instance.playMusic(200);
     }
 	/*For Dress Up the body*/
-	public void cap(int objNum1)
+	public void cap(int objNum)
 	{
 		// Copies the sprite of the option object named cap plus the number onto the worn cap, then
 		// makes it fully opaque.
-		GameObject.Find("cap").GetComponent<SpriteRenderer>().sprite=GameObject.Find("cap"+objNum1).GetComponent<SpriteRenderer>().sprite;
+		GameObject.Find("cap").GetComponent<SpriteRenderer>().sprite=GameObject.Find("cap"+objNum).GetComponent<SpriteRenderer>().sprite;
 		
 		GameObject.Find("cap").GetComponent<SpriteRenderer>().color=new Color(1f,1f,1f,1f);
 
@@ -65,10 +65,10 @@ public class DressUp_Scene : MonoBehaviour {
 	
 	
 	
-	public void glasses(int objNum2)
+	public void glasses(int objNum)
 	{
 		// The option name is glass1 followed by the number, so 2 looks up glass12.
-		GameObject.Find("glass123").GetComponent<SpriteRenderer>().sprite=GameObject.Find("glass1"+objNum2).GetComponent<SpriteRenderer>().sprite;
+		GameObject.Find("glass123").GetComponent<SpriteRenderer>().sprite=GameObject.Find("glass1"+objNum).GetComponent<SpriteRenderer>().sprite;
 		GameObject.Find("glass123").GetComponent<SpriteRenderer>().color=new Color(1f,1f,1f,1f);
 		AudioScript.instance.playMusic(200);
 
@@ -82,9 +82,9 @@ public class DressUp_Scene : MonoBehaviour {
 	}
 	
 	
-	public void dress(int objNum3)
+	public void dress(int objNum)
 	{
-		GameObject.Find("pant").GetComponent<SpriteRenderer>().sprite=GameObject.Find("dress"+objNum3).GetComponent<SpriteRenderer>().sprite;
+		GameObject.Find("pant").GetComponent<SpriteRenderer>().sprite=GameObject.Find("dress"+objNum).GetComponent<SpriteRenderer>().sprite;
 		
 		
 		GameObject.Find("pant").GetComponent<SpriteRenderer>().color=new Color(1f,1f,1f,1f);
@@ -101,9 +101,9 @@ public class DressUp_Scene : MonoBehaviour {
 
 	}
 	
-	public void shoes(int objNum2)
+	public void shoes(int objNum)
 	{
-		GameObject.Find("Foot").GetComponent<SpriteRenderer>().sprite=GameObject.Find("s"+objNum2).GetComponent<SpriteRenderer>().sprite;
+		GameObject.Find("Foot").GetComponent<SpriteRenderer>().sprite=GameObject.Find("s"+objNum).GetComponent<SpriteRenderer>().sprite;
 		
 		GameObject.Find("Foot").GetComponent<SpriteRenderer>().color=new Color(1f,1f,1f,1f);
 		AudioScript.instance.playMusic(200);
@@ -118,9 +118,9 @@ public class DressUp_Scene : MonoBehaviour {
 	}
 	
 
-	public void Shirt(int objNum2) {
+	public void Shirt(int objNum) {
 		
-		GameObject.Find("shirt").GetComponent<SpriteRenderer>().sprite=GameObject.Find("dres"+objNum2).GetComponent<SpriteRenderer>().sprite;
+		GameObject.Find("shirt").GetComponent<SpriteRenderer>().sprite=GameObject.Find("dres"+objNum).GetComponent<SpriteRenderer>().sprite;
 		
 		GameObject.Find("shirt").GetComponent<SpriteRenderer>().color=new Color(1f,1f,1f,1f);
 
