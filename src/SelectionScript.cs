@@ -26,7 +26,7 @@ public class SelectionScript : MonoBehaviour {
 
 	public void rightButton(){
 		rightCounter++;
-		print (("rightCounter" + rightCounter));
+		print ("rightCounter" + rightCounter);
 	}
 
 	public void leftButton(){
@@ -34,12 +34,12 @@ public class SelectionScript : MonoBehaviour {
 		// back by one.
 		if(rightCounter == 4){
 			rightCounter -= 2;
-			print (("rightCounter" + rightCounter));
+			print ("rightCounter" + rightCounter);
 		}
 
 		else if(rightCounter <= 3){
 			rightCounter --;
-			print (("rightCounter" + rightCounter));
+			print ("rightCounter" + rightCounter);
 		}
 	}
 

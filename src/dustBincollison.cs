@@ -27,7 +27,7 @@ public class dustBincollison : MonoBehaviour {
 			GameObject.Find("pickar").GetComponent<Animator>().enabled=false;
 			GameObject.Find("pickar").transform.position=new Vector2(3.03f,-0.91f);
 			Destroy (GameObject.Find("pickar").GetComponent<RepairDRAGDrag>());
-			iTween.RotateTo(GameObject.Find("pickar"),iTween.Hash("x",0.0f,"y",(0.0f),"z",(180.0f),"time",1f,"easetype", iTween.EaseType.linear,"oncomplete","itween","oncompleteTarget",this.gameObject));
+			iTween.RotateTo(GameObject.Find("pickar"),iTween.Hash("x",0.0f,"y",0.0f,"z",180.0f,"time",1f,"easetype", iTween.EaseType.linear,"oncomplete","itween","oncompleteTarget",this.gameObject));
 			GameObject.Find("indicator1228").GetComponent<SpriteRenderer>().color=new Color(1,1,1,0);
 			AudioScript.instance.playMusic(200);
 			GameObject.Find("Hit_01").GetComponent<ParticleSystem>().Play();
@@ -121,7 +121,7 @@ public class dustBincollison : MonoBehaviour {
 		StartCoroutine(trashSound());
 		// The one-second delay lets the dropped pieces finish their one-second move before the
 		// picker turns upright.
-		iTween.RotateTo(GameObject.Find("pickar"),iTween.Hash("x",0.0f,"y",(0.0f),"z",(0.0f),"time",1f,"delay",1f,"easetype", iTween.EaseType.linear,"oncomplete","back","oncompleteTarget",this.gameObject));
+		iTween.RotateTo(GameObject.Find("pickar"),iTween.Hash("x",0.0f,"y",0.0f,"z",0.0f,"time",1f,"delay",1f,"easetype", iTween.EaseType.linear,"oncomplete","back","oncompleteTarget",this.gameObject));
 
 	}
 
@@ -157,7 +157,7 @@ public class dustBincollison : MonoBehaviour {
 
 			}
 			GameObject.Find("indicator1228").GetComponent<SpriteRenderer>().color=new Color(1,1,1,0);
-			iTween.MoveTo(GameObject.Find("Dustbin"),iTween.Hash("x",(3.43f),"y",(-5.17f),"z",(0.0f),"time",1f,"easetype", iTween.EaseType.linear,"oncomplete",string.Empty,"oncompleteTarget",this.gameObject));
+			iTween.MoveTo(GameObject.Find("Dustbin"),iTween.Hash("x",3.43f,"y",-5.17f,"z",0.0f,"time",1f,"easetype", iTween.EaseType.linear,"oncomplete",string.Empty,"oncompleteTarget",this.gameObject));
 			iTween.MoveTo(GameObject.Find("pickar"), iTween.Hash("x",6.33f,"y",-0.17f,"z",0.0f,"time",1f,"easetype",iTween.EaseType.linear,"oncomplete","color","oncompleteTarget",this.gameObject));
 			GameObject.Find("waterPump").GetComponent<tk2dButton>().enabled=true;
 			GameObject.Find("RepairAndClean_Up").GetComponent<RepairAndCleanUp>().downArrow1(-4.31f,0.27f);
